@@ -9,16 +9,12 @@ namespace Statisztika
     {
         public static int Osszeg(List<int> values)
         {
-            int osszeg = values.Sum();
-
-            return osszeg;
+            return values.Sum();
         }
 
         public static int Atlag(List<int> values)
         {
-            int atlag = values.Sum()/values.Count();
-
-            return atlag;
+            return values.Sum()/values.Count();
         }
 
 
